@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Cloud.DaldeLor.Client.Controls;
+using Cloud.DaldeLor.Client.Forms;
 using Cloud.DaldeLor.Client.Data.DAO;
 using Cloud.DaldeLor.Common.Types;
 using FarPoint.Win.Spread.CellType;

@@ -10,14 +10,10 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
     using Cloud.DaldeLor.Client.Controls;
     using Cloud.DaldeLor.Client.Data.DAO;
     using Cloud.DaldeLor.Client.Data.DTO;
-    using Cloud.DaldeLor.Client.Types;
     using Cloud.DaldeLor.Client.Sys;
     using Cloud.DaldeLor.Client.Data;
-    using Cloud.DaldeLor.Client.Sys.ResourceManager;
+    using static Cloud.DaldeLor.Client.Sys.ResourceManager;
     using Cloud.DaldeLor.Common;
-    using Cloud.DaldeLor.Common.Ex.Exceptions;
-    using Cloud.DaldeLor.Common.Ex.Utils;
-    using Cloud.DaldeLor.Common.Sys.Config;
     using Cloud.DaldeLor.Common.Types;
     using Cloud.DaldeLor.Common.Util;
 

@@ -8,14 +8,10 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
     using Cloud.DaldeLor.Client.Controls;
     using Cloud.DaldeLor.Client.Data.DAO;
     using Cloud.DaldeLor.Client.Data.DTO;
-    using Cloud.DaldeLor.Client.Types;
     using Cloud.DaldeLor.Client.Sys;
     using Cloud.DaldeLor.Client.Data;
-    using Cloud.DaldeLor.Client.Sys.ResourceManager;
+    using static Cloud.DaldeLor.Client.Sys.ResourceManager;
     using Cloud.DaldeLor.Common;
-    using Cloud.DaldeLor.Common.Ex.Exceptions;
-    using Cloud.DaldeLor.Common.Ex.Utils;
-    using Cloud.DaldeLor.Common.Sys.Config;
     using Cloud.DaldeLor.Common.Types;
     using Cloud.DaldeLor.Common.Util;
 
@@ -168,6 +164,19 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
                         dialogResult = this.arrangeForm.ShowDialog();
                         nextFormType = this.arrangeForm.NextFormType;
                     }
+                    break;
+
+                case FormType.DataCheck:
+                    // チェックを中止した場合は項目振分に戻る
+                    CheckCountForm checkCountForm = new CheckCountForm(this.filePath);
+                    if (checkCountForm.ShowDialog() == DialogResult.Cancel)
+                    {
+                        nextFormType = FormType.Arrange;
+                        break;
+                    }
+                    DataCheckForm dataCheckForm = new DataCheckForm(this.filePath, checkCountForm);
+                    dialogResult = dataCheckForm.ShowDialog();
+                    nextFormType = dataCheckForm.NextFormType;
                     break;
 
                 default:

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.Types;
 using Cloud.DaldeLor.Common.Sys;
 using Cloud.DaldeLor.Common.Types;
 using Cloud.DaldeLor.Tool.Properties;

@@ -4,7 +4,6 @@ using Cloud.DaldeLor.Client;
 using Cloud.DaldeLor.Client.Controls;
 using Cloud.DaldeLor.Client.Sys;
 using Cloud.DaldeLor.Client.Sys.ToolConfig;
-using Cloud.DaldeLor.Client.Types;
 using Cloud.DaldeLor.Common;
 using Cloud.DaldeLor.Common.Types;
 using Cloud.DaldeLor.Tool.CustomerImps.Controls;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Cloud.DaldeLor.Common.Types;
-using CommonUtil = Cloud.DaldeLor.Client.CommonUtil;
 
 namespace Cloud.DaldeLor.Tool.Options
 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using log4net;
 using Cloud.DaldeLor.Client.Controls;
+using Cloud.DaldeLor.Client.Forms;
 using Cloud.DaldeLor.Client.Sys;
 using Cloud.DaldeLor.Client.Data.DAO;
 using Cloud.DaldeLor.Common.Net.Protocol;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Definition;
 using Cloud.DaldeLor.Client;
 
 namespace Cloud.DaldeLor.Tool.Restores

@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Cloud.DaldeLor.Common.Commons;
-using Cloud.DaldeLor.Fbl;
 using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Cache;
 using Cloud.DaldeLor.Client.Sys;
 using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.Adapters;
-using Cloud.DaldeLor.Client.Server;
-using Cloud.DaldeLor.Client.Types;
 using log4net;
 
 namespace Cloud.DaldeLor.Tool.CustomerImps.Controls {

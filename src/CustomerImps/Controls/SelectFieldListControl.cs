@@ -6,7 +6,6 @@ using Cloud.DaldeLor.Common;
 using Cloud.DaldeLor.Common.Types;
 using Cloud.DaldeLor.Client.Sys;
 using Cloud.DaldeLor.Client.Sys.ToolConfig;
-using Cloud.DaldeLor.Client.Types;
 using _ImpSetting = Cloud.DaldeLor.Client.Sys.ToolConfig._CustomerImp._ImpSetting;
 
 namespace Cloud.DaldeLor.Tool.CustomerImps.Controls
