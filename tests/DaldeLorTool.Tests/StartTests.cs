@@ -38,8 +38,7 @@ namespace DaldeLorTool.Tests
                     }, again: true)
                     .On<UserRegMessageForm>(f =>
                     {
-                        Control stopping = Ui.Find<Control>(f, "stoppingPanel");
-                        stoppingShown = stopping.Parent.Controls.GetChildIndex(stopping) == 0;
+                        stoppingShown = Ui.IsFront(f, "stoppingPanel");
                         Ui.Click(f, "stoppingCloseButton");
                     }))
                 {

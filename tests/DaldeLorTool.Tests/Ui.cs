@@ -96,6 +96,13 @@ namespace DaldeLorTool.Tests
             return Find<Control>(parent, name).Text;
         }
 
+        /// <summary>Whether the panel of that name is the one in front.</summary>
+        public static bool IsFront(Control form, string panel)
+        {
+            Control control = Find<Control>(form, panel);
+            return control.Parent.Controls.GetChildIndex(control) == 0;
+        }
+
         /// <summary>A private field of an object.</summary>
         public static T Field<T>(object owner, string name)
         {
@@ -110,7 +117,9 @@ namespace DaldeLorTool.Tests
     public sealed class Script : IDisposable
     {
         readonly Queue<Func<bool>> steps = new Queue<Func<bool>>();
+        readonly HashSet<Func<bool>> optionalSteps = new HashSet<Func<bool>>();
         readonly HashSet<Form> acted = new HashSet<Form>();
+        readonly HashSet<Form> focused = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         readonly DateTime deadline = DateTime.Now.AddSeconds(60);
 
@@ -123,12 +132,15 @@ namespace DaldeLorTool.Tests
             timer.Start();
         }
 
-        /// <summary>Acts on the next visible form of type T; "again" lets it be a form a step acted on before.</summary>
-        public Script On<T>(Action<T> act, bool again = false) where T : Form
+        /// <summary>
+        /// Acts on the next visible form of type T; "again" lets it be a form a step acted on
+        /// before; an optional step may be left when the script ends.
+        /// </summary>
+        public Script On<T>(Action<T> act, bool again = false, Func<T, bool> when = null, bool optional = false) where T : Form
         {
-            steps.Enqueue(() =>
+            Func<bool> step = () =>
             {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (again || !acted.Contains(f)));
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && (again || !acted.Contains(f)) && (when == null || when(f)));
                 if (form == null)
                 {
                     return false;
@@ -136,7 +148,12 @@ namespace DaldeLorTool.Tests
                 acted.Add(form);
                 form.BeginInvoke(new Action(() => act(form)));
                 return true;
-            });
+            };
+            steps.Enqueue(step);
+            if (optional)
+            {
+                optionalSteps.Add(step);
+            }
             return this;
         }
 
@@ -152,11 +169,17 @@ namespace DaldeLorTool.Tests
 
         public bool Done
         {
-            get { return steps.Count == 0; }
+            get { return steps.All(optionalSteps.Contains); }
         }
 
         void Tick()
         {
+            // Xvfb has no window manager to give a new window the focus, so it is given here.
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && focused.Add(f)).ToList())
+            {
+                MethodInfo onActivated = typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic);
+                form.BeginInvoke(new Action(() => onActivated.Invoke(form, new object[] { EventArgs.Empty })));
+            }
             if (steps.Count > 0 && steps.Peek()())
             {
                 steps.Dequeue();

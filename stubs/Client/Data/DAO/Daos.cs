@@ -139,12 +139,17 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             });
         }
 
+        /// <summary>Saves the history's status; an aborted history's temp customers are dropped.</summary>
         public void UpdateCustomerImpHistory(CustomerImpHistory history)
         {
             Call(data =>
             {
                 CustomerImpHistory stored = GetHistory(data, history.HistoryNumber);
                 stored.ImportStatusKind = ServerStore.Copy(history.ImportStatusKind);
+                if (stored.ImportStatusKind.Kind == ImportStatusKind.Abort.Kind)
+                {
+                    ReleaseTempCustomers(data, history.HistoryNumber);
+                }
                 return stored;
             });
         }
@@ -160,22 +165,16 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             {
                 GetHistory(data, historyNumber);
                 ReleaseTempCustomers(data, historyNumber);
-                List<LatestNumber> reserved = new List<LatestNumber>();
                 long customerCode = data.Customers.Concat(data.TempCustomers).Select(c => ToNumber(c.CustomerCode)).DefaultIfEmpty(0).Max();
-                foreach (TempCustomer customer in customers)
+                List<TempCustomer> temps = ServerStore.Copy(customers.ToList());
+                foreach (TempCustomer temp in temps)
                 {
-                    TempCustomer temp = ServerStore.Copy(customer);
                     temp.HistoryNumber = historyNumber;
                     temp.CustomerCode = (++customerCode).ToString("D8");
                     temp.MemberCodingKind = temp.MemberCode == "" ? MemberCodingKind.Automatic : MemberCodingKind.Manual;
-                    if (temp.MemberCode == "")
-                    {
-                        temp.MemberCode = ReserveNumber(data).ToString();
-                        reserved.Add(new LatestNumber { Number = ToNumber(temp.MemberCode) });
-                    }
-                    data.TempCustomers.Add(temp);
                 }
-                return reserved.ToArray();
+                data.TempCustomers.AddRange(temps);
+                return temps.Where(t => t.MemberCode == "").Select(t => new LatestNumber { Number = Number(data, t) }).ToArray();
             });
         }
 
@@ -211,7 +210,8 @@ namespace Cloud.DaldeLor.Client.Data.DAO
                 {
                     history.ImpTimeCount = impTimeCount;
                     automatic.ForEach(t => data.ReservedNumbers.Remove(ToNumber(t.MemberCode)));
-                    automatic.ForEach(t => t.MemberCode = ReserveNumber(data).ToString());
+                    automatic.ForEach(t => t.MemberCode = "");
+                    automatic.ForEach(t => Number(data, t));
                 }
 
                 HashSet<string> taken = new HashSet<string>(data.Customers.Select(c => c.MemberCode));
@@ -259,11 +259,12 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             data.TempCustomers.RemoveAll(t => t.HistoryNumber == historyNumber);
         }
 
-        /// <summary>The next member number above every customer's and every reserved one.</summary>
-        static long ReserveNumber(ShopData data)
+        /// <summary>Gives the customer the next member number above every one in use or reserved, and reserves it.</summary>
+        static long Number(ShopData data, TempCustomer temp)
         {
-            long number = data.Customers.Select(c => ToNumber(c.MemberCode)).Concat(data.ReservedNumbers).DefaultIfEmpty(0).Max() + 1;
+            long number = data.Customers.Concat(data.TempCustomers).Select(c => ToNumber(c.MemberCode)).Concat(data.ReservedNumbers).Max() + 1;
             data.ReservedNumbers.Add(number);
+            temp.MemberCode = number.ToString();
             return number;
         }
 
