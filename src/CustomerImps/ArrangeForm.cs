@@ -42,11 +42,14 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             {
                 using (parser)
                 {
-                    fields = parser.EndOfData ? null : ReadFields(parser);
-                }
-                if (fields == null)
-                {
-                    MessageForm.ShowWarning("取り込むデータがありません。");
+                    if (parser.EndOfData)
+                    {
+                        MessageForm.ShowWarning("取り込むデータがありません。");
+                    }
+                    else
+                    {
+                        fields = ReadFields(parser);
+                    }
                 }
             }
             if (fields == null)

@@ -122,6 +122,7 @@ namespace DaldeLorTool.Tests
         readonly HashSet<Form> focused = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         readonly DateTime deadline = DateTime.Now.AddSeconds(60);
+        bool timedOut;
 
         /// <summary>What the message boxes said, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
@@ -186,7 +187,9 @@ namespace DaldeLorTool.Tests
             }
             else if (DateTime.Now > deadline)
             {
-                // A step that never came: close what is open so the test ends and fails.
+                // A step that never came, or a dialog no step answers: close what is open so the
+                // test ends and fails.
+                timedOut = true;
                 timer.Stop();
                 foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
@@ -199,7 +202,7 @@ namespace DaldeLorTool.Tests
         {
             timer.Stop();
             timer.Dispose();
-            Assert.True(Done, "the script stopped with " + steps.Count + " step(s) left");
+            Assert.True(Done && !timedOut, "the script stopped with " + steps.Count + " step(s) left");
         }
     }
 }
