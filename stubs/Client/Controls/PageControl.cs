@@ -6,10 +6,10 @@ using System.Windows.Forms;
 namespace Cloud.DaldeLor.Client.Controls
 {
     /// <summary>
-    /// Splits RecordCount records into pages of DisplayCount. Previous / next buttons, up to
-    /// MaxPageCount page-number buttons (from StartPage on, shifted to keep the selected page in
-    /// view; 0 shows none) and, with ShowDisplayCountControl, a choice of the page size. Setting
-    /// RecordCount enables the control when there are records.
+    /// Splits RecordCount records into pages of DisplayCount: previous / next buttons, the page
+    /// number and, with ShowDisplayCountControl, a choice of the page size. Setting RecordCount
+    /// enables the control when there are records. MaxPageCount and StartPage only keep their
+    /// values: this stand-in shows no page-number buttons.
     /// </summary>
     public class PageControl : UserControl
     {
@@ -18,7 +18,6 @@ namespace Cloud.DaldeLor.Client.Controls
         private readonly FlowLayoutPanel panel = new FlowLayoutPanel();
         private readonly System.Windows.Forms.Button previousButton = new System.Windows.Forms.Button();
         private readonly System.Windows.Forms.Button nextButton = new System.Windows.Forms.Button();
-        private readonly FlowLayoutPanel numberPanel = new FlowLayoutPanel();
         private readonly Label pageLabel = new Label();
         private readonly ComboBox displayCountComboBox = new ComboBox();
         private readonly Label displayCountLabel = new Label();
@@ -26,8 +25,6 @@ namespace Cloud.DaldeLor.Client.Controls
         private int recordCount;
         private int displayCount = 500;
         private int selectedPageNumber = -1;
-        private int maxPageCount;
-        private int startPage = 1;
         private bool updating;
 
         public event EventHandler PageChanged;
@@ -45,10 +42,6 @@ namespace Cloud.DaldeLor.Client.Controls
             nextButton.Size = new Size(64, 20);
             nextButton.Margin = new Padding(0, 0, 4, 0);
             nextButton.Click += (s, e) => SelectedPageNumber = Math.Min(PageCount, Math.Max(1, selectedPageNumber + 1));
-
-            numberPanel.AutoSize = true;
-            numberPanel.WrapContents = false;
-            numberPanel.Margin = new Padding(0);
 
             pageLabel.Name = "pageLabel";
             pageLabel.AutoSize = true;
@@ -72,7 +65,7 @@ namespace Cloud.DaldeLor.Client.Controls
             panel.WrapContents = false;
             panel.Controls.AddRange(new Control[]
             {
-                previousButton, numberPanel, nextButton, pageLabel, displayCountComboBox, displayCountLabel,
+                previousButton, nextButton, pageLabel, displayCountComboBox, displayCountLabel,
             });
             Controls.Add(panel);
 
@@ -100,27 +93,9 @@ namespace Cloud.DaldeLor.Client.Controls
             }
         }
 
-        /// <summary>Most page-number buttons shown at once (0: none).</summary>
-        public int MaxPageCount
-        {
-            get { return maxPageCount; }
-            set
-            {
-                maxPageCount = Math.Max(0, value);
-                UpdateView();
-            }
-        }
+        public int MaxPageCount { get; set; }
 
-        /// <summary>First page of the page-number buttons.</summary>
-        public int StartPage
-        {
-            get { return startPage; }
-            set
-            {
-                startPage = Math.Max(1, value);
-                UpdateView();
-            }
-        }
+        public int StartPage { get; set; } = 1;
 
         public bool ShowDisplayCountControl
         {
@@ -210,51 +185,10 @@ namespace Cloud.DaldeLor.Client.Controls
                 {
                     displayCountComboBox.SelectedItem = displayCount;
                 }
-
-                UpdateNumberButtons(pageCount);
             }
             finally
             {
                 updating = false;
-            }
-        }
-
-        private void UpdateNumberButtons(int pageCount)
-        {
-            int shown = Math.Min(maxPageCount, pageCount);
-            int first = 1;
-            if (shown > 0)
-            {
-                first = Math.Min(startPage, pageCount - shown + 1);
-                if (selectedPageNumber >= 1 && selectedPageNumber < first)
-                {
-                    first = selectedPageNumber;
-                }
-                else if (selectedPageNumber >= first + shown)
-                {
-                    first = selectedPageNumber - shown + 1;
-                }
-                first = Math.Max(1, first);
-            }
-
-            // The buttons are reused, not recreated, since a click on one of them lands here.
-            while (numberPanel.Controls.Count < shown)
-            {
-                var button = new System.Windows.Forms.Button();
-                button.Size = new Size(32, 20);
-                button.Margin = new Padding(0, 0, 2, 0);
-                button.Click += (s, e) => SelectedPageNumber = (int)((Control)s).Tag;
-                numberPanel.Controls.Add(button);
-            }
-            for (int i = 0; i < numberPanel.Controls.Count; i++)
-            {
-                Control button = numberPanel.Controls[i];
-                int number = first + i;
-                button.Visible = i < shown;
-                button.Tag = number;
-                button.Name = "pageButton" + number;
-                button.Text = number.ToString();
-                button.Enabled = number != selectedPageNumber;
             }
         }
     }
