@@ -6,6 +6,7 @@ using Cloud.DaldeLor.Client.Sys;
 using Cloud.DaldeLor.Tool;
 using Cloud.DaldeLor.Tool.Common;
 using Cloud.DaldeLor.Tool.Main;
+using Cloud.DaldeLor.Tool.Operations;
 using Cloud.DaldeLor.Tool.Options;
 using Cloud.DaldeLor.Server;
 using Xunit;
@@ -102,6 +103,32 @@ namespace DaldeLorTool.Tests
                 form.View();
                 Assert.True(Ui.Find<OptionButtonB>(form, "restoreButton").IsAvailable);
                 form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void UserChoiceListsTheShopsUsersAndChecksThePassword()
+        {
+            Ui.Run(() =>
+            {
+                UserChangeForm form = new UserChangeForm(UserChangeForm.FormMode.Select);
+                using (new Script()
+                    .On<UserChangeForm>(f =>
+                    {
+                        ListBox users = Ui.Find<ListBox>(f, "userListBox");
+                        Assert.Equal(2, users.Items.Count);
+                        users.SelectedIndex = 1;
+                        Ui.Click(f, "okeyButton");
+                    })
+                    .On<PasswordCheckForm>(f =>
+                    {
+                        Ui.Find<TextBox>(f, "passwordTextBox").Text = "hanako";
+                        Ui.Click(f, "okeyButton");
+                    }))
+                {
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                }
+                Assert.Equal("0000001", form.SelectedUser.Code);
             });
         }
 
