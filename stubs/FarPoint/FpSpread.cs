@@ -213,10 +213,10 @@ namespace FarPoint.Win.Spread
             // The sheet's owner marks the selected row itself, by its colour.
             e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
             e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
-            e.CellStyle.Alignment = Alignment(e.RowIndex, e.ColumnIndex);
+            e.CellStyle.Alignment = Alignment(e.ColumnIndex);
         }
 
-        private DataGridViewContentAlignment Alignment(int row, int column)
+        private DataGridViewContentAlignment Alignment(int column)
         {
             ColumnData data = shown.ColumnAt(column);
             switch (data != null ? data.HorizontalAlignment : CellHorizontalAlignment.General)
@@ -228,15 +228,7 @@ namespace FarPoint.Win.Spread
                 case CellHorizontalAlignment.Right:
                     return DataGridViewContentAlignment.MiddleRight;
             }
-            if (shown.IsCheckBoxColumn(column))
-            {
-                return DataGridViewContentAlignment.MiddleCenter;
-            }
-            object value = shown.GetValue(false, row, column);
-            bool number = value is sbyte || value is byte || value is short || value is ushort
-                || value is int || value is uint || value is long || value is ulong
-                || value is float || value is double || value is decimal;
-            return number ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            return shown.IsCheckBoxColumn(column) ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
         }
 
         private static bool ToBoolean(object value)
