@@ -72,7 +72,11 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
         /// </summary>
         public static TextFieldParser OpenParser(string filePath)
         {
-            TextFieldParser parser = GetTextFieldParser(filePath);
+            return Configure(GetTextFieldParser(filePath));
+        }
+
+        private static TextFieldParser Configure(TextFieldParser parser)
+        {
             if (parser != null)
             {
                 parser.TextFieldType = FieldType.Delimited;
@@ -99,14 +103,19 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
         /// </summary>
         private bool ReadAll()
         {
-            // 行数（空行を含む）と、レコードの元の文字列のための行の一覧
-            List<string> lines = new List<string>();
+            // ファイルは一度だけ読み、行数（空行を含む）・レコードの元の文字列・レコードの解析に使う
+            string text;
             using (StreamReader reader = GetStreamReader(this.filePath))
             {
                 if (reader == null)
                 {
                     return false;
                 }
+                text = reader.ReadToEnd();
+            }
+            List<string> lines = new List<string>();
+            using (StringReader reader = new StringReader(text))
+            {
                 for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
                 {
                     lines.Add(line);
@@ -115,11 +124,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             this.lineCount = lines.Count;
             this.emptyLineCount = lines.Count(line => line.Trim() == "");
 
-            TextFieldParser parser = OpenParser(this.filePath);
-            if (parser == null)
-            {
-                return false;
-            }
+            TextFieldParser parser = Configure(new TextFieldParser(new StringReader(text)));
             using (parser)
             {
                 int nextLine = 1;

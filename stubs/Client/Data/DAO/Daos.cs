@@ -234,8 +234,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
                 }
 
                 data.Customers.AddRange(temps);
-                data.TempCustomers.RemoveAll(t => t.HistoryNumber == historyNumber);
-                automatic.ForEach(t => data.ReservedNumbers.Remove(ToNumber(t.MemberCode)));
+                ReleaseTempCustomers(data, historyNumber);
                 return new int[] { temps.Count, data.Customers.Count };
             });
         }
