@@ -48,7 +48,9 @@ namespace Cloud.DaldeLor.Tool
 
 			// ログイン
 			LoginForm loginForm = new LoginForm();
-			if (loginForm.ShowDialog(this) == DialogResult.OK)
+			DialogResult loginResult = loginForm.ShowDialog(this);
+			loginForm.Dispose();
+			if (loginResult == DialogResult.OK)
 			{
 				bool result = InitializeAfterAuthentication();
 
@@ -73,6 +75,7 @@ namespace Cloud.DaldeLor.Tool
 						mainForm.SetOption();
 
 						mainForm.ShowDialog(this);
+						mainForm.Dispose();
 					}
 				}
 			}
@@ -225,6 +228,7 @@ namespace Cloud.DaldeLor.Tool
 						return false;
 					}
 					myForm.ShowDialog();
+					myForm.Dispose();
 					result = DialogResult.Cancel;
 				}
 			}
@@ -239,6 +243,7 @@ namespace Cloud.DaldeLor.Tool
 						return false;
 					}
 					myForm.ShowDialog();
+					myForm.Dispose();
 				}
 			}
 
@@ -284,6 +289,7 @@ namespace Cloud.DaldeLor.Tool
 						return null;
 					}
 					result = itemPwdDlg.ShowDialog();
+					itemPwdDlg.Dispose();
 					// Cancelling the password drops the user, so GetUser returns null and startup
 					// ends without a main window.
 					if (result == System.Windows.Forms.DialogResult.Cancel)
@@ -305,6 +311,7 @@ namespace Cloud.DaldeLor.Tool
 				{
 					chgUser = userForm.SelectedUser;
 				}
+				userForm.Dispose();
 				userForm = null;
 			}
 

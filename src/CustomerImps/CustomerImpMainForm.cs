@@ -149,6 +149,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
                     // target changed.
                     if (this.arrangeForm == null || this.targetChanged)
                     {
+                        this.arrangeForm?.Dispose();
                         this.arrangeForm = new ArrangeForm(this.filePath);
                     }
                     // A form already in the Abort state is not shown again; dropping it forces a

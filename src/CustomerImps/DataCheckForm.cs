@@ -369,7 +369,8 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
                 #region 個別データ固有操作
 
                 // 前回行を白でリセット 
-                this.selectedSheet.Rows[this.selectedRow].BackColor = Color.White;
+                if (this.selectedRow > -1)
+                    this.selectedSheet.Rows[this.selectedRow].BackColor = Color.White;
 
                 // 選択行を青で塗り 
                 sheet.Rows[row].BackColor = DaldeLorCommon.BACK_COLOR_SELECT;

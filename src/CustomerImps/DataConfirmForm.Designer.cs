@@ -334,6 +334,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             {
                     CustomerImpForm form = new CustomerImpForm();
                     DialogResult result = form.ShowDialog();
+                    form.Dispose();
                     if (result == DialogResult.OK)
                     {
                         this.DialogResult = DialogResult.OK;

@@ -96,6 +96,8 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             // size, name and tab index so the layout stays the same.
             frame1.Controls.Remove(selectFieldListControl);
 
+            selectFieldListControl.Dispose();
+
             selectFieldListControl = new SelectFieldListControl();
 
             selectFieldListControl.Location = locaton;

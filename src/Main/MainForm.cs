@@ -121,6 +121,7 @@ namespace Cloud.DaldeLor.Tool.Main
                 {
                     form.ShowDialog();
                 }
+                form.Dispose();
             }
             finally
             {
@@ -150,6 +151,7 @@ namespace Cloud.DaldeLor.Tool.Main
                 {
                     form.ShowDialog();
                 }
+                form.Dispose();
                 
                 //復元データ格納後はfalseにする
                 restoreButton.IsAvailable = ResourceManager.Option.IsExportAvailable();

@@ -766,7 +766,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			progressBar.Start(5, 95);
 
 			// テンポラリにコピー
-			File.Copy(restoreFileName, tempFileName);
+			File.Copy(restoreFileName, tempFileName, true);
 
 			// チェックサムのための文字列取得
 			StreamReader sr = new StreamReader(tempFileName, EncodingKind.ShiftJIS.GetEncoding());
@@ -830,6 +830,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			// 設定データファイル選択ダイアログの表示 ？
 			if (dlg.ShowDialog() != DialogResult.OK)
 			{
+				dlg.Dispose();
 				return;
 			}
 
@@ -845,7 +846,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 		/// <summary>復元作業用のファイル名</summary>
         const string TEMP_FILE_NAME = "rstr.sfd";
 		/// <summary>バックアップ途中のファイル名</summary>
-        const string TEMP_BAK_FILE_NAME = "backup.sfd";
+        static readonly string TEMP_BAK_FILE_NAME = Application.StartupPath + "\\work\\backup.sfd";
 
 
 		/// <summary>
@@ -871,10 +872,12 @@ namespace Cloud.DaldeLor.Tool.Restores
 					if (dResult != DialogResult.OK)
 					{
 						// キャンセルされた場合は終了
+						dlg.Dispose();
 						return false;
 					}
 
 					ResourceManager.UserConfig.Backup.BackupFolder = dlg.SelectedPath;
+					dlg.Dispose();
 					ResourceManager.SaveUserConfig();
 					backupDate = ResourceManager.UserConfig.Backup.BackupFolder;
 				}
@@ -903,7 +906,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			// 処理終了
 			if (!isBackup)
 			{
-				progressBar.Stop();
+				progressBar2.Stop();
 
 				MessageForm.ShowWarning("バックアップに失敗しました。");
 				SetPanel(PanelTypes.Setting);
@@ -923,7 +926,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			// ファイル名が重複することは、まずはないはずなので、別のエラーとして扱う
 			if (tempFile == restoreFileName)
 			{
-				progressBar.Stop();
+				progressBar2.Stop();
 
 				MessageForm.ShowWarning("バックアップに失敗しました。");
 				SetPanel(PanelTypes.Setting);
@@ -955,8 +958,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 		{
 			BackupRestoreDao controller = BackupRestoreDao.Create();
 
-			// The backup is downloaded into a relative TEMP_BAK_FILE_NAME, so it lands in the
-			// current working directory rather than the work folder.
+			// The backup is downloaded into the work folder that GetBackup prepared.
 			BackupInfo past = controller.BackupDownload(TEMP_BAK_FILE_NAME);
 
 			// When SearchError does not recognise the error, a generic message is shown; either
@@ -1001,7 +1003,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			}
 			catch (IOException ex)
 			{
-				progressBar.Stop();
+				progressBar2.Stop();
 
 				string s = "ファイルを書き込めませんでした。";
 				logger.Error(s, ex);

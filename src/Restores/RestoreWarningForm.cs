@@ -55,7 +55,9 @@ namespace Cloud.DaldeLor.Tool.Restores
             var warning = new RestoreWarningForm();
             // Closing through the title-bar button leaves DialogResult as Cancel, so callers can
             // get Cancel as well as Yes or No.
-            return warning.ShowDialog();
+            var result = warning.ShowDialog();
+            warning.Dispose();
+            return result;
         }
 
         #region ボタンイベント

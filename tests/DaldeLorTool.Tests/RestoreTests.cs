@@ -85,6 +85,11 @@ namespace DaldeLorTool.Tests
                     Directory.Delete(folder, true);
                 }
 
+                // 前回の中断で残った作業ファイルがあっても復元できる
+                string work = Path.Combine(Application.StartupPath, "work");
+                Directory.CreateDirectory(work);
+                File.WriteAllText(Path.Combine(work, "rstr.sfd"), "");
+
                 // 「はい」でバックアップを取ってから復元する
                 string[] messages;
                 Assert.True(Restore(first, out messages, "yesButton", "yesButton"));
