@@ -709,10 +709,10 @@ namespace Cloud.DaldeLor.Tool.Restores
 
 			// サーバーにつないで、起動中のクライアント数を取得する
 			// ※ 復元を実行すると、起動中のクライアントはライセンスエラー（強制終了）となるため注意を促す
-			BackupRestoreDao controller = BackupRestoreDao.Create();
+			BackupRestoreDao dao = BackupRestoreDao.Create();
 			// Counts live sessions so the user can be warned first, because a restore ends other
 			// running clients with a license error.
-			int sessionCnt = controller.GetSessionCount();
+			int sessionCnt = dao.GetSessionCount();
 
 			if (sessionCnt > 0)
 			{
@@ -730,8 +730,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			// before any data is replaced.
 			if (answer == DialogResult.Yes)
 			{
-				bool b = GetBackup(restoreFileName);
-				if (!b)
+				if (!GetBackup(restoreFileName))
 				{
 					MessageForm.ShowWarning("データの復元処理を中止しました。");
 					SetPanel(PanelTypes.Setting);
@@ -782,13 +781,13 @@ namespace Cloud.DaldeLor.Tool.Restores
 			sr.Close();
 
 			// 復元データ本体を取り込む
-			controller.RestoreUpload(tempFileName, filekey, CryptoUtil.GetMD5Hash(buf));
+			dao.RestoreUpload(tempFileName, filekey, CryptoUtil.GetMD5Hash(buf));
 
 			// The temp copy is deleted before the error check, so it is removed whether or not the
 			// upload succeeded.
 			File.Delete(tempFileName);
 
-			if (controller.IsError())
+			if (dao.IsError())
 			{
 				progressBar.Stop();
 
@@ -855,21 +854,20 @@ namespace Cloud.DaldeLor.Tool.Restores
 		/// <returns>バックアップ取得の成功／失敗</returns>
 		private bool GetBackup(string restoreFileName)
 		{
-			string backupDate = ResourceManager.UserConfig.Backup.BackupFolder;
+			string backupFolder = ResourceManager.UserConfig.Backup.BackupFolder;
 
-			if (!Directory.Exists(backupDate))
+			if (!Directory.Exists(backupFolder))
 			{
 				// Only the default backup folder under the startup path is created automatically.
 				// A missing custom folder is asked for again and saved to the user config;
 				// cancelling aborts the backup.
-				if (backupDate != Application.StartupPath + @"\backup")
+				if (backupFolder != Application.StartupPath + @"\backup")
 				{
 					FolderBrowserDialog dlg = new FolderBrowserDialog();
-					dlg.Description = "設定されているバックアップファイルの保存先\r\n" + backupDate + "\r\nが見つかりません。保存先を設定し直してください。";
+					dlg.Description = "設定されているバックアップファイルの保存先\r\n" + backupFolder + "\r\nが見つかりません。保存先を設定し直してください。";
 
 					// 設定データファイル選択ダイアログ
-					DialogResult dResult = dlg.ShowDialog();
-					if (dResult != DialogResult.OK)
+					if (dlg.ShowDialog() != DialogResult.OK)
 					{
 						// キャンセルされた場合は終了
 						dlg.Dispose();
@@ -879,11 +877,11 @@ namespace Cloud.DaldeLor.Tool.Restores
 					ResourceManager.UserConfig.Backup.BackupFolder = dlg.SelectedPath;
 					dlg.Dispose();
 					ResourceManager.SaveUserConfig();
-					backupDate = ResourceManager.UserConfig.Backup.BackupFolder;
+					backupFolder = ResourceManager.UserConfig.Backup.BackupFolder;
 				}
 				else
 				{
-					Directory.CreateDirectory(backupDate);
+					Directory.CreateDirectory(backupFolder);
 				}
 			}
 
@@ -920,11 +918,11 @@ namespace Cloud.DaldeLor.Tool.Restores
 			// daldelor_data_20240105_093000 plus the backup extension.
 			string fileName = ResourceManager.CommunicationController.LastServerDateTime.ToString("yyyyMMdd_HHmmss");
 
-			string tempFile = backupDate + @"\daldelor_data_" + fileName + new BackupInfo().FileExtension;
+			string backupFile = backupFolder + @"\daldelor_data_" + fileName + new BackupInfo().FileExtension;
 
 			// 復元ファイルとバックアップ取得ファイルが同じ場合はストップ
 			// ファイル名が重複することは、まずはないはずなので、別のエラーとして扱う
-			if (tempFile == restoreFileName)
+			if (backupFile == restoreFileName)
 			{
 				progressBar2.Stop();
 
@@ -934,10 +932,8 @@ namespace Cloud.DaldeLor.Tool.Restores
 			}
 
 			// テンプレートファイルをコピーして、テンプレートファイルは削除
-			bool rs = TempMove(tempFile);
-
 			// 再度設定
-			if (!rs)
+			if (!TempMove(backupFile))
 			{
 				SetPanel(PanelTypes.Setting);
 				return false;
@@ -956,31 +952,31 @@ namespace Cloud.DaldeLor.Tool.Restores
 		/// <returns>バックアップデータの取得：成功／失敗（true／false）</returns>
 		public bool Backup()
 		{
-			BackupRestoreDao controller = BackupRestoreDao.Create();
+			BackupRestoreDao dao = BackupRestoreDao.Create();
 
 			// The backup is downloaded into the work folder that GetBackup prepared.
-			BackupInfo past = controller.BackupDownload(TEMP_BAK_FILE_NAME);
+			BackupInfo backupInfo = dao.BackupDownload(TEMP_BAK_FILE_NAME);
 
 			// When SearchError does not recognise the error, a generic message is shown; either
 			// way a failed download counts as no backup.
-			if (controller.IsError())
+			if (dao.IsError())
 			{
-				if (!ToolFormBase.SearchError(controller))
+				if (!ToolFormBase.SearchError(dao))
 				{
 					DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
 				}
 
-				past = null;
+				backupInfo = null;
 			}
 
-			if (past == null)
+			if (backupInfo == null)
 			{
 				logger.Debug("バックアップに失敗しました。");
 				return false;
 			}
 
 			// Called only when a backup was actually received.
-			controller.BackupUserDispose(past);
+			dao.BackupUserDispose(backupInfo);
 
 			return true;
 		}
@@ -992,25 +988,25 @@ namespace Cloud.DaldeLor.Tool.Restores
 		/// <returns>コピーの成功／失敗</returns>
 		public bool TempMove(string fileName)
 		{
-			bool b = false;
+			bool copied = false;
 
 			try
 			{
 				// Overwrites any existing file of the same name in the backup folder.
 				File.Copy(TEMP_BAK_FILE_NAME, fileName, true);
 
-				b = true;
+				copied = true;
 			}
 			catch (IOException ex)
 			{
 				progressBar2.Stop();
 
-				string s = "ファイルを書き込めませんでした。";
-				logger.Error(s, ex);
+				string message = "ファイルを書き込めませんでした。";
+				logger.Error(message, ex);
 
-				MessageForm.ShowWarning(s + "\r\n\r\n別のプロセスで使用している場合は、\r\n一旦閉じてから 再度行ってください。");
+				MessageForm.ShowWarning(message + "\r\n\r\n別のプロセスで使用している場合は、\r\n一旦閉じてから 再度行ってください。");
 
-				b = false;
+				copied = false;
 			}
 
 			// The temp backup is deleted whether or not the copy succeeded, so a failed copy
@@ -1018,7 +1014,7 @@ namespace Cloud.DaldeLor.Tool.Restores
 			File.Delete(TEMP_BAK_FILE_NAME);
 			logger.Debug("テンプレートファイルを削除しました。");
 
-			return b;
+			return copied;
 		}
 
 		#endregion
