@@ -40,7 +40,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    this.inquiryLinkLabel = new Cloud.DaldeLor.Client.Controls.InquiryLinkLabel();
    this.label1 = new System.Windows.Forms.Label();
    this.againButton = new Cloud.DaldeLor.Client.Controls.Button();
-   this.errorCoseButton = new Cloud.DaldeLor.Client.Controls.Button();
+   this.errorCloseButton = new Cloud.DaldeLor.Client.Controls.Button();
    this.layoutLabel3 = new Cloud.DaldeLor.Client.Controls.LayoutLabel();
    this.duplicationPanel = new Cloud.DaldeLor.Client.Controls.Frame();
    this.duplCountLabel = new System.Windows.Forms.Label();
@@ -57,7 +57,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    ((System.ComponentModel.ISupportInitialize)(this.errorPanel)).BeginInit();
    this.errorPanel.SuspendLayout();
    ((System.ComponentModel.ISupportInitialize)(this.againButton)).BeginInit();
-   ((System.ComponentModel.ISupportInitialize)(this.errorCoseButton)).BeginInit();
+   ((System.ComponentModel.ISupportInitialize)(this.errorCloseButton)).BeginInit();
    ((System.ComponentModel.ISupportInitialize)(this.duplicationPanel)).BeginInit();
    this.duplicationPanel.SuspendLayout();
    ((System.ComponentModel.ISupportInitialize)(this.duplCustomerSpread)).BeginInit();
@@ -207,7 +207,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    this.errorPanel.Controls.Add(this.inquiryLinkLabel);
    this.errorPanel.Controls.Add(this.label1);
    this.errorPanel.Controls.Add(this.againButton);
-   this.errorPanel.Controls.Add(this.errorCoseButton);
+   this.errorPanel.Controls.Add(this.errorCloseButton);
    this.errorPanel.Controls.Add(this.layoutLabel3);
    this.errorPanel.Location = new System.Drawing.Point(413, 12);
    this.errorPanel.Name = "errorPanel";
@@ -261,16 +261,16 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    this.againButton.Text = "再試行";
    this.againButton.Click += new System.EventHandler(this.againButton_Click);
    // 
-   // errorCoseButton
+   // errorCloseButton
    // 
-   this.errorCoseButton.ForeImage = null;
-   this.errorCoseButton.Location = new System.Drawing.Point(285, 229);
-   this.errorCoseButton.Name = "errorCoseButton";
-   this.errorCoseButton.Size = new System.Drawing.Size(80, 32);
-   this.errorCoseButton.TabIndex = 5;
-   this.errorCoseButton.TabStop = false;
-   this.errorCoseButton.Text = "閉じる";
-   this.errorCoseButton.Click += new System.EventHandler(this.errorCoseButton_Click);
+   this.errorCloseButton.ForeImage = null;
+   this.errorCloseButton.Location = new System.Drawing.Point(285, 229);
+   this.errorCloseButton.Name = "errorCloseButton";
+   this.errorCloseButton.Size = new System.Drawing.Size(80, 32);
+   this.errorCloseButton.TabIndex = 5;
+   this.errorCloseButton.TabStop = false;
+   this.errorCloseButton.Text = "閉じる";
+   this.errorCloseButton.Click += new System.EventHandler(this.errorCloseButton_Click);
    // 
    // layoutLabel3
    // 
@@ -394,7 +394,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    this.errorPanel.ResumeLayout(false);
    this.errorPanel.PerformLayout();
    ((System.ComponentModel.ISupportInitialize)(this.againButton)).EndInit();
-   ((System.ComponentModel.ISupportInitialize)(this.errorCoseButton)).EndInit();
+   ((System.ComponentModel.ISupportInitialize)(this.errorCloseButton)).EndInit();
    ((System.ComponentModel.ISupportInitialize)(this.duplicationPanel)).EndInit();
    this.duplicationPanel.ResumeLayout(false);
    this.duplicationPanel.PerformLayout();
@@ -422,7 +422,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
   private Cloud.DaldeLor.Client.Controls.InquiryLinkLabel inquiryLinkLabel;
   private System.Windows.Forms.Label label1;
   private Cloud.DaldeLor.Client.Controls.Button againButton;
-  private Cloud.DaldeLor.Client.Controls.Button errorCoseButton;
+  private Cloud.DaldeLor.Client.Controls.Button errorCloseButton;
   private Cloud.DaldeLor.Client.Controls.LayoutLabel layoutLabel3;
   private Cloud.DaldeLor.Client.Controls.Line line2;
   private Cloud.DaldeLor.Client.Controls.Line line1;

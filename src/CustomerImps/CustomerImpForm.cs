@@ -188,7 +188,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
   /// <summary>
   /// 閉じるボタン押下
   /// </summary>
-  private void errorCoseButton_Click(object sender, System.EventArgs e) {
+  private void errorCloseButton_Click(object sender, System.EventArgs e) {
    Close();
   }
 

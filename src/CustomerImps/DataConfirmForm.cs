@@ -50,7 +50,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             this.tempCustomerSpread = new FarPoint.Win.Spread.FpSpread();
             this.tempCustomerSpread_Sheet1 = new FarPoint.Win.Spread.SheetView();
             this.backButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.canncelButton = new Cloud.DaldeLor.Client.Controls.Button();
+            this.cancelButton = new Cloud.DaldeLor.Client.Controls.Button();
             this.importButton = new Cloud.DaldeLor.Client.Controls.Button();
             this.label2 = new Cloud.DaldeLor.Client.Controls.LayoutLabel();
             ((System.ComponentModel.ISupportInitialize)(this.frame1)).BeginInit();
@@ -63,7 +63,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             ((System.ComponentModel.ISupportInitialize)(this.tempCustomerSpread)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tempCustomerSpread_Sheet1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.backButton)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.canncelButton)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cancelButton)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.importButton)).BeginInit();
             this.SuspendLayout();
             // 
@@ -75,7 +75,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             this.frame1.Controls.Add(this.helpButton1);
             this.frame1.Controls.Add(this.frame21);
             this.frame1.Controls.Add(this.backButton);
-            this.frame1.Controls.Add(this.canncelButton);
+            this.frame1.Controls.Add(this.cancelButton);
             this.frame1.Controls.Add(this.importButton);
             this.frame1.Controls.Add(this.label2);
             this.frame1.Location = new System.Drawing.Point(10, 12);
@@ -189,17 +189,17 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             this.backButton.Text = "データを送信し直す";
             this.backButton.Click += new System.EventHandler(this.backButton_Click);
             // 
-            // canncelButton
+            // cancelButton
             // 
-            this.canncelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.canncelButton.ForeImage = null;
-            this.canncelButton.Location = new System.Drawing.Point(882, 613);
-            this.canncelButton.Name = "canncelButton";
-            this.canncelButton.Size = new System.Drawing.Size(80, 32);
-            this.canncelButton.TabIndex = 4;
-            this.canncelButton.TabStop = false;
-            this.canncelButton.Text = "中止";
-            this.canncelButton.Click += new System.EventHandler(this.canncelButton_Click);
+            this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cancelButton.ForeImage = null;
+            this.cancelButton.Location = new System.Drawing.Point(882, 613);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(80, 32);
+            this.cancelButton.TabIndex = 4;
+            this.cancelButton.TabStop = false;
+            this.cancelButton.Text = "中止";
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // importButton
             // 
@@ -249,7 +249,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             ((System.ComponentModel.ISupportInitialize)(this.tempCustomerSpread)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tempCustomerSpread_Sheet1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.backButton)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.canncelButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cancelButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.importButton)).EndInit();
             this.ResumeLayout(false);
 
@@ -259,7 +259,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
 
         private Frame frame1;
         private Button backButton;
-        private Button canncelButton;
+        private Button cancelButton;
 		private Frame2 frame21;
         private Button importButton;
         private LayoutLabel label2;
@@ -352,7 +352,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             }
         }
         
-        private void canncelButton_Click(object sender, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();

@@ -19,7 +19,7 @@ namespace Cloud.DaldeLor.Tool.Options
             this.dismissedPanel = new Cloud.DaldeLor.Client.Controls.Frame();
             this.layoutLabel1 = new Cloud.DaldeLor.Client.Controls.LayoutLabel();
             this.label6 = new Cloud.DaldeLor.Client.Controls.ColorLabel();
-            this.sdismissedCloseButton = new Cloud.DaldeLor.Client.Controls.Button();
+            this.dismissedCloseButton = new Cloud.DaldeLor.Client.Controls.Button();
             this.label3 = new Cloud.DaldeLor.Client.Controls.ColorLabel();
             this.trialDismissedPanel = new Cloud.DaldeLor.Client.Controls.Frame();
             this.layoutLabel2 = new Cloud.DaldeLor.Client.Controls.LayoutLabel();
@@ -32,7 +32,7 @@ namespace Cloud.DaldeLor.Tool.Options
             this.stoppingCloseButton = new Cloud.DaldeLor.Client.Controls.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dismissedPanel)).BeginInit();
             this.dismissedPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.sdismissedCloseButton)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dismissedCloseButton)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trialDismissedPanel)).BeginInit();
             this.trialDismissedPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trialDismissedCloseButton)).BeginInit();
@@ -48,7 +48,7 @@ namespace Cloud.DaldeLor.Tool.Options
             this.dismissedPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.dismissedPanel.Controls.Add(this.layoutLabel1);
             this.dismissedPanel.Controls.Add(this.label6);
-            this.dismissedPanel.Controls.Add(this.sdismissedCloseButton);
+            this.dismissedPanel.Controls.Add(this.dismissedCloseButton);
             this.dismissedPanel.Controls.Add(this.label3);
             this.dismissedPanel.Location = new System.Drawing.Point(15, 324);
             this.dismissedPanel.Name = "dismissedPanel";
@@ -83,16 +83,16 @@ namespace Cloud.DaldeLor.Tool.Options
             this.label6.TabIndex = 1;
             this.label6.Text = "ご利用いただけません";
             // 
-            // sdismissedCloseButton
+            // dismissedCloseButton
             // 
-            this.sdismissedCloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.sdismissedCloseButton.ForeImage = null;
-            this.sdismissedCloseButton.Location = new System.Drawing.Point(257, 243);
-            this.sdismissedCloseButton.Name = "sdismissedCloseButton";
-            this.sdismissedCloseButton.Size = new System.Drawing.Size(89, 32);
-            this.sdismissedCloseButton.TabIndex = 3;
-            this.sdismissedCloseButton.Text = "終了";
-            this.sdismissedCloseButton.Click += new System.EventHandler(this.closeButton_Click);
+            this.dismissedCloseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.dismissedCloseButton.ForeImage = null;
+            this.dismissedCloseButton.Location = new System.Drawing.Point(257, 243);
+            this.dismissedCloseButton.Name = "dismissedCloseButton";
+            this.dismissedCloseButton.Size = new System.Drawing.Size(89, 32);
+            this.dismissedCloseButton.TabIndex = 3;
+            this.dismissedCloseButton.Text = "終了";
+            this.dismissedCloseButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
             // label3
             // 
@@ -241,7 +241,7 @@ namespace Cloud.DaldeLor.Tool.Options
             ((System.ComponentModel.ISupportInitialize)(this.dismissedPanel)).EndInit();
             this.dismissedPanel.ResumeLayout(false);
             this.dismissedPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.sdismissedCloseButton)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dismissedCloseButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trialDismissedPanel)).EndInit();
             this.trialDismissedPanel.ResumeLayout(false);
             this.trialDismissedPanel.PerformLayout();
@@ -255,7 +255,7 @@ namespace Cloud.DaldeLor.Tool.Options
         }
 
         private Cloud.DaldeLor.Client.Controls.Frame dismissedPanel;
-        private Cloud.DaldeLor.Client.Controls.Button sdismissedCloseButton;
+        private Cloud.DaldeLor.Client.Controls.Button dismissedCloseButton;
         private Cloud.DaldeLor.Client.Controls.Frame trialDismissedPanel;
         private Cloud.DaldeLor.Client.Controls.Button trialDismissedCloseButton;
         private Cloud.DaldeLor.Client.Controls.Frame stoppingPanel;

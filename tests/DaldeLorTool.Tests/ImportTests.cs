@@ -96,7 +96,7 @@ namespace DaldeLorTool.Tests
                 Ui.Click(f, "rejectCloseButton");
             }, when: f => Ui.IsFront(f, "insertedPanel") || Ui.IsFront(f, "duplicationPanel"));
             // 重複で登録できなかった場合は、登録対象確認を中止する
-            script.On<DataConfirmForm>(f => Ui.Click(f, "canncelButton"), again: true, when: f => !Ui.Find<Control>(f, "importButton").Enabled, optional: true);
+            script.On<DataConfirmForm>(f => Ui.Click(f, "cancelButton"), again: true, when: f => !Ui.Find<Control>(f, "importButton").Enabled, optional: true);
             using (script)
             {
                 Ui.Click(main, "customerImpButton");
