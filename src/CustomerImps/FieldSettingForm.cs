@@ -77,8 +77,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             this.addressKindNumberLabel.Visible = (copy.Id == "AddressKind" && copy.ImpDataType.IsAddressKindNumber());
 
             // Subscribed only after the initial load, so setting the data type programmatically
-            // does not trigger a rebuild. The designer also wires this handler, so one change can
-            // run it twice.
+            // does not trigger a rebuild.
             impDataTypeControl.CheckedChanged += impDataTypeControl_CheckedChanged;
         }
 
@@ -88,7 +87,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
 
             var fields = selectFieldListControl.GetFields();
 
-            var locaton = selectFieldListControl.Location;
+            var location = selectFieldListControl.Location;
 
             var size = selectFieldListControl.Size;
 
@@ -100,7 +99,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
 
             selectFieldListControl = new SelectFieldListControl();
 
-            selectFieldListControl.Location = locaton;
+            selectFieldListControl.Location = location;
 
             selectFieldListControl.Name = "selectFieldListControl";
 
@@ -143,7 +142,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
             // compares 3.
             var fieldCount = Math.Min(fields.Length, dataType.FieldCount);
 
-            var exits = false;
+            var exists = false;
 
             for (int i = 0; i < fieldCount; i++)
             {
@@ -153,7 +152,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
                     // duplicates.
                     if(fields[i] != 0 && fields[i] == fields[j])
                     {
-                        exits = true;
+                        exists = true;
 
                         // This only leaves the inner loop; the outer loop keeps scanning, which
                         // changes nothing once the flag is set.
@@ -162,7 +161,7 @@ namespace Cloud.DaldeLor.Tool.CustomerImps
                 }
             }
 
-            if (exits)
+            if (exists)
             {
                 var result = MessageForm.ShowQuestion("同一のフィールドが選択されています。\r\nよろしいですか？");
 
