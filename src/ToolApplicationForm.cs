@@ -283,13 +283,13 @@ namespace Cloud.DaldeLor.Tool
 				result = DialogResult.None;
 				if (chgUser.UserPassword != "")
 				{
-					PasswordCheckForm itemPwdDlg = new PasswordCheckForm(chgUser, PasswordCheckForm.UserMode.DefaultUserOnly);
-					if (itemPwdDlg.IsInitializeError())
+					PasswordCheckForm passwordCheckForm = new PasswordCheckForm(chgUser, PasswordCheckForm.UserMode.DefaultUserOnly);
+					if (passwordCheckForm.IsInitializeError())
 					{
 						return null;
 					}
-					result = itemPwdDlg.ShowDialog();
-					itemPwdDlg.Dispose();
+					result = passwordCheckForm.ShowDialog();
+					passwordCheckForm.Dispose();
 					// Cancelling the password drops the user, so GetUser returns null and startup
 					// ends without a main window.
 					if (result == System.Windows.Forms.DialogResult.Cancel)

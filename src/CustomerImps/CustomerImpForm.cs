@@ -246,10 +246,10 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
    else if (resultData is IList<HashtableList>) {
     // 会員番号指定の場合で、会員コードの重複が発生した場合
     bool isManualDuplication = false;
-    foreach (HashtableList x in (resultData as IList<HashtableList>)) {
+    foreach (HashtableList duplication in (resultData as IList<HashtableList>)) {
      // One manual-code clash anywhere in the list is enough to treat the whole result as manual;
      // automatic clashes in the same list are then neither listed nor renumbered.
-     if (x["MemberCodingKind"].Equals(MemberCodingKind.Manual.Kind)) {
+     if (duplication["MemberCodingKind"].Equals(MemberCodingKind.Manual.Kind)) {
       isManualDuplication = true;
      }
     }
@@ -316,17 +316,17 @@ namespace Cloud.DaldeLor.Tool.CustomerImps {
   private void SetManualDuplications(IList<HashtableList> duplications) {
    duplCustomerSpread_Sheet1.RowCount = 0;
    int i = 0;
-   foreach (HashtableList x in duplications) {
+   foreach (HashtableList duplication in duplications) {
     // Only manual-code rows are listed; the row index i advances only for them, keeping the sheet
     // free of gaps when automatic clashes are mixed in.
-    if (x["MemberCodingKind"].Equals(MemberCodingKind.Manual.Kind)) {
+    if (duplication["MemberCodingKind"].Equals(MemberCodingKind.Manual.Kind)) {
      duplCustomerSpread_Sheet1.RowCount += 1;
-     duplCustomerSpread_Sheet1.Cells[i, 0].Value = x["RowNumber"];
-     duplCustomerSpread_Sheet1.Cells[i, 1].Value = x["MemberCode"];
-     duplCustomerSpread_Sheet1.Cells[i, 2].Value = x["NameS"];
-     duplCustomerSpread_Sheet1.Cells[i, 3].Value = x["NameF"];
-     duplCustomerSpread_Sheet1.Cells[i, 4].Value = x["KanaNameS"];
-     duplCustomerSpread_Sheet1.Cells[i, 5].Value = x["KanaNameF"];
+     duplCustomerSpread_Sheet1.Cells[i, 0].Value = duplication["RowNumber"];
+     duplCustomerSpread_Sheet1.Cells[i, 1].Value = duplication["MemberCode"];
+     duplCustomerSpread_Sheet1.Cells[i, 2].Value = duplication["NameS"];
+     duplCustomerSpread_Sheet1.Cells[i, 3].Value = duplication["NameF"];
+     duplCustomerSpread_Sheet1.Cells[i, 4].Value = duplication["KanaNameS"];
+     duplCustomerSpread_Sheet1.Cells[i, 5].Value = duplication["KanaNameF"];
      i++;
     }
    }

@@ -202,11 +202,11 @@ namespace Cloud.DaldeLor.Tool.CustomerImps.Controls {
         private void button_Click(object sender, EventArgs e) {
             // customerImpData must have been set through SetCustomerImpData before the button is
             // clicked, since it is passed straight to the list form.
-            SelectFieldListForm list = new SelectFieldListForm(customerImpData, GetField());
+            SelectFieldListForm listForm = new SelectFieldListForm(customerImpData, GetField());
             // Only an OK result writes the chosen column back; setting Value then updates the
             // label and raises ValueChanged through the box's change handler.
-            if (list.ShowDialog(Parent) == DialogResult.OK) {
-                numeric.Value = list.Field;
+            if (listForm.ShowDialog(Parent) == DialogResult.OK) {
+                numeric.Value = listForm.Field;
             }
         }
 
